@@ -1,0 +1,15 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    ///  This enum models gender of the user.
+    /// </summary>
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown is first, so it is the default value, 0.
+        /// </summary>
+        Unknown,
+        Male,
+        Female
+    }
+}

@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Enum to specify the type of native ad to request.
+    /// </summary>
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// The only value, hence the only type this enum can request.
+        /// </summary>
+        CustomTemplate
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+    /// <summary>
+    /// LoadAd returns nothing; the result arrives through these events.
+    /// </summary>
+    public interface IAdLoaderClient
+    {
+        event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+        event EventHandler<CustomNativeEventArgs>
+                OnCustomNativeTemplateAdLoaded;
+
+        void LoadAd(AdRequest request);
+    }
+}

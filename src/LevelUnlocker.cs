@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class LevelUnlocker : MonoBehaviour {
+	
+	
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

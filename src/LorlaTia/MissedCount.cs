@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace LorlaTia
+{
+	public class MissedCount : MonoBehaviour 
+	{
+		
+		public AudioClip clip_two;
+		public static AudioSource ss;
+		void Start() 
+		{
+			
+		}
+		
+		void Update(){
+			
+		}
+		
+		protected void OnCollisionEnter(Collision other){
+			
+		}
+		
+		void OnTriggerEnter(Collider other){
+			if(Shoot.isgoal==false){
+			}
+			ss.PlayOneShot(clip_two);
+		}
+	}
+}
