@@ -3,6 +3,7 @@ using System.Collections;
 using System.Threading;
 using UnityEngine;
 using System.Collections.Generic;
+using LorlaTia;
 
 public class PurchasingMenu : MonoBehaviour
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using LorlaTia;
 
 public class Score30 : MonoBehaviour {
 	// Use this for initialization
