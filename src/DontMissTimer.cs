@@ -7,7 +7,6 @@ public class DontMissTimer : MonoBehaviour {
 
 	public static int yourscore;
 	public static bool letdo;
-	public static bool GameEnd;
 
 	// Use this for initialization
 	void Start () {

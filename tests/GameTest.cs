@@ -19,6 +19,7 @@ public abstract class GameTest
 		Player.Output = lines.Add;
 		Player.Prefs(null);
 		Time.timeScale = 1;
+		AudioListener.pause = false;
 		Scenes.Register();
 	}
 
@@ -54,5 +55,26 @@ public abstract class GameTest
 		Player.Frame();
 	}
 
+	// The ball goes through the 90 ring until the score reaches the target.
+	protected static void ScoreTo(System.Func<int> score, int target)
+	{
+		while (score() < target)
+		{
+			Player.Hit(Find("score90"), Find("ball").GetComponent<Collider>());
+			Player.Frame();
+		}
+	}
+
+	// Starts the mode chosen on the mode screen from the team screen.
+	protected static void NewGame(string levelname)
+	{
+		LorlaTia.GameMode.levelname = levelname;
+		Start("countryselect");
+		Click(83);
+		Player.Wait(1.5f);
+	}
+
 	protected static bool Drawn(string text) { return Player.Drawn.Any(c => c.text == text); }
+
+	protected static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 }

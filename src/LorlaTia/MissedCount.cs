@@ -9,7 +9,7 @@ namespace LorlaTia
 		public static AudioSource ss;
 		void Start() 
 		{
-			
+			ss=GetComponent<AudioSource>();
 		}
 		
 		void Update(){

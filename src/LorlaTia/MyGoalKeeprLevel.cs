@@ -259,13 +259,13 @@ namespace LorlaTia
 				ArcadeMode.isEnd=false;
 				missionSuccess=true;
 			}
-			if(Application.loadedLevelName=="1.Shoot _dontmiss")
+			if(Application.loadedLevelName=="1.Shoot _timer")
 			{
 				print("in condition");
-				if(PlayerPrefs.GetInt("timergame")!=1)
+				if(PlayerPrefs.GetInt("dontmiss")!=1)
 				{
-					if(countergame<1 && playerscore>=12000 && DontMissTimer.GameEnd)
-					{	DontMissTimer.GameEnd=false;
+					if(countergame<1 && playerscore>=12000 && OnlyTimeAttack.GameEnd)
+					{	OnlyTimeAttack.GameEnd=false;
 						missionSuccess=true;
 					}
 				}else
@@ -289,7 +289,7 @@ namespace LorlaTia
 				}else if(Application.loadedLevelName=="1.Shoot arcade")
 				{
 					GUI.Label(new Rect(Screen.width*0.12f ,Screen.height*0.52f,Screen.width*0.7f,Screen.height*0.1f), "Timer Mode Of Game Has been Unlocked",skin.customStyles[15]);
-				}else if(Application.loadedLevelName=="1.Shoot _dontmiss")
+				}else if(Application.loadedLevelName=="1.Shoot _timer")
 				{
 					GUI.Label(new Rect(Screen.width*0.12f ,Screen.height*0.52f,Screen.width*0.7f,Screen.height*0.1f), "Dont Miss Mode Of Game Has been Unlocked",skin.customStyles[15]);
 				}else

@@ -12,6 +12,7 @@ namespace LorlaTia
 		public static bool playad=true;
 		public static bool playbool=false;
 		void Awake(){
+			anim=Panel2.GetComponent<Animator>();
 		}
 		public void soundon(){
 			AudioListener.pause = true;

@@ -25,6 +25,8 @@ namespace LorlaTia
 		int m=0;
 		void Start () 
 		{
+			GameEnd=false;
+			yourscore=0;
 			GoalKeeperLevel.share.setLevel(0);
 			PlayerPrefs.SetInt("s3",0);
 			Shoot.goolscored=0;
