@@ -33,7 +33,7 @@ public static class Program
 			}
 			catch (Exception e)
 			{
-				Console.WriteLine(e is ArgumentException || e is FormatException ? "? " + e.Message : "exception: " + e);
+				Console.WriteLine(e is ArgumentException || e is FormatException || e is IndexOutOfRangeException ? "? " + e.Message : "exception: " + e);
 			}
 			Fold(null);
 		}

@@ -21,8 +21,6 @@ namespace UnityEngine
 			float f = maxDistanceDelta / distance;
 			return new Vector3(current.x + (target.x - current.x) * f, current.y + (target.y - current.y) * f, current.z + (target.z - current.z) * f);
 		}
-
-		public override string ToString() { return string.Format("({0:0.##}, {1:0.##}, {2:0.##})", x, y, z); }
 	}
 
 	public struct Rect
