@@ -62,8 +62,7 @@ public static class Program
 			case "show": Show(); return;
 			case "wait": Player.Wait(float.Parse(args[0], CultureInfo.InvariantCulture)); return;
 			case "click":
-				var r = Player.Drawn[int.Parse(args[0])].rect;
-				Player.Click(r.x + r.width / 2, r.y + r.height / 2);
+				Player.Click(Player.Drawn[int.Parse(args[0])].rect);
 				break;
 			case "press":
 				var button = Find(args[0]).GetComponent<Button>();

@@ -19,9 +19,8 @@ public class ScoreFlash : MonoBehaviour
 
 	protected void OnGUI()
 	{
-		for (int i = 0; i < flashes.Count; i++) {
+		for (int i = 0; i < flashes.Count; i++)
 			GUI.Label(new Rect(Screen.width * 0.4f, Screen.height * (0.3f + 0.1f * i), Screen.width * 0.2f, Screen.height * 0.1f), flashes[i].text, null);
-		}
 	}
 }
 

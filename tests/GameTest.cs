@@ -42,8 +42,7 @@ public abstract class GameTest
 	// Clicks the first control drawn last frame with that style (the skin's style index).
 	protected static void Click(int style)
 	{
-		var r = Player.Drawn.First(c => c.style == style).rect;
-		Player.Click(r.x + r.width / 2, r.y + r.height / 2);
+		Player.Click(Player.Drawn.First(c => c.style == style).rect);
 		Player.Frame();
 	}
 

@@ -60,9 +60,18 @@ namespace UnityEngine
 
 		public static string GetString(string key) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : string.Empty; }
 
-		public static void SetInt(string key, int value) { values[key] = value; dirty = true; }
+		public static void SetInt(string key, int value) { Set(key, value); }
 
-		public static void SetString(string key, string value) { values[key] = value; dirty = true; }
+		public static void SetString(string key, string value) { Set(key, value); }
+
+		// Scripts store the same value every frame: only a change needs writing.
+		static void Set(string key, object value)
+		{
+			object old;
+			if (values.TryGetValue(key, out old) && old.Equals(value)) return;
+			values[key] = value;
+			dirty = true;
+		}
 
 		// One line a key: name, type (i or s), value.
 		internal static void Load(string file)
