@@ -46,7 +46,7 @@ public class LeaderBoardSample : MonoBehaviour {
 	/// </summary>
 	System.Collections.IEnumerator AddScoreWithPipe() {
 		WWW www = new WWW(PRIVATEURL+"/add-pipe/"+
-		                  WWW.EscapeURL(playerName)+"/"+totalScore);
+		                  WWW.EscapeURL(Clean(playerName))+"/"+totalScore);
 		yield return www;
 		highScores = www.text;
 	}
@@ -56,7 +56,7 @@ public class LeaderBoardSample : MonoBehaviour {
 	/// </summary>
 	System.Collections.IEnumerator AddScore() {
 		WWW www = new WWW(this.PRIVATEURL+"/add/"+
-		                  WWW.EscapeURL(this.playerName)+"/"+totalScore);
+		                  WWW.EscapeURL(Clean(this.playerName))+"/"+totalScore);
 		yield return www;
 		StartCoroutine(this.GetScores());
 	}
@@ -173,12 +173,16 @@ public class LeaderBoardSample : MonoBehaviour {
 					bgloadcup.SetActive(true);
 			
 					// One entry per line with '|'-separated fields; the first two are shown, e.g.
-					// "a|5" gives "a" and "5".
+					// "a|5" gives "a" and "5". A line with fewer fields, such as an error, is shown whole.
 					string[] strs = highScores.Split(new char[] {'\n'},
 					                                 StringSplitOptions.RemoveEmptyEntries);
 					foreach (string s in strs) {
 						string[] entries = s.Split(new char[] {'|'},
 						                           StringSplitOptions.RemoveEmptyEntries);
+						if (entries.Length < 2) {
+							GUILayout.Label(s,guiStyle);
+							continue;
+						}
 						GUILayout.BeginHorizontal();
 						GUILayout.Label(entries[0],guiStyle);
 						GUILayout.Label(entries[1],guiStyle);

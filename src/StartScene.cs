@@ -60,7 +60,7 @@ public class StartScene : MonoBehaviour
 			//yes button
 			if (GUI.Button (new Rect (Screen.width *0.18f, Screen.height*0.25f, Screen.width* 0.25f,Screen.height *0.1f), String.Empty, skin.customStyles [23]))
 			{
-				exit = true;
+				Application.Quit();
 			}
 			
 			//No Button

@@ -22,6 +22,11 @@ public class JobTests : GameTest
 		Assert.DoesNotContain(Player.Drawn, c => c.style == 25);
 		Click(1);
 		Assert.Equal("ModeScene", Application.loadedLevelName);
+		Start("StartScene");
+		Player.Key(KeyCode.Escape);
+		Player.Frame();
+		Click(23);
+		Assert.Contains("quit", lines);
 	}
 
 	[Fact]
@@ -171,6 +176,8 @@ public class JobTests : GameTest
 		Assert.True(Drawn("Timer Mode Of Game Has been Unlocked"));
 		Click(83);
 		Assert.Equal(1, Pref("timergame"));
+		Player.Frame();
+		Assert.False(Drawn("Timer Mode Of Game Has been Unlocked"));
 	}
 
 	[Fact]
@@ -185,6 +192,7 @@ public class JobTests : GameTest
 		Assert.Contains("ad: fail", lines);
 		Click(30);
 		Player.Frame();
+		Assert.DoesNotContain(Player.Drawn, c => c.style == 27);
 		Assert.Contains(Player.Drawn, c => c.style == 9 && c.text == "0");
 		Assert.Contains(Player.Drawn, c => c.style == 10 && c.text == "59");
 		Player.Key(KeyCode.Escape);
@@ -199,7 +207,8 @@ public class JobTests : GameTest
 		ScoreTo(() => OnlyTimeAttack.yourscore, 12000);
 		Player.Frame();
 		Assert.Contains(Find("wall"), Player.Objects);
-		Assert.True(Pref("Completedscore") > 0);
+		Player.Frame();
+		Assert.Equal(1, Pref("Completedscore"));
 		Player.Wait(60);
 		Assert.True(Drawn("Dont Miss Mode Of Game Has been Unlocked"));
 		Click(83);

@@ -35,6 +35,8 @@ public class LeaderboardTests : GameTest
 		Assert.Contains(Find("bgload"), Player.Objects);
 		Save("", 1);
 		Assert.True(Drawn("PlayerName"));
+		Save("|", 3);
+		Assert.True(Drawn("|3"));
 		Press("back");
 		Player.Frame();
 		Assert.DoesNotContain(Player.Objects, o => o.name == "bgload" || o.name == "bgloadcup");

@@ -22,8 +22,8 @@ namespace LorlaTia
 		
 		void OnTriggerEnter(Collider other){
 			if(Shoot.isgoal==false){
+				ss.PlayOneShot(clip_two);
 			}
-			ss.PlayOneShot(clip_two);
 		}
 	}
 }

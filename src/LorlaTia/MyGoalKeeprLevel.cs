@@ -20,19 +20,19 @@ namespace LorlaTia
 			if(Application.loadedLevelName=="1.Shoot")
 			{
 				playerscore=PlayerPrefs.GetInt("PScore");
-				if(playerscore>3000)
+				if(playerscore>3000 && playerscore<=5000)
 				{
 					temp2=1;
-				}else if(playerscore>5000)
+				}else if(playerscore>5000 && playerscore<=7000)
 				{
 					temp2=2;
-				}else if(playerscore>7000)
+				}else if(playerscore>7000 && playerscore<=8000)
 				{
 					temp2=3;
-				}else if(playerscore>8000)
+				}else if(playerscore>8000 && playerscore<=10000)
 				{
 					temp2=4;
-				}else if(playerscore>10000)
+				}else if(playerscore>10000 && playerscore<=12000)
 				{
 					temp2=5;
 				}else if(playerscore>12000)
@@ -254,7 +254,7 @@ namespace LorlaTia
 				missionSuccess=true;
 			}
 			
-			if(Application.loadedLevelName=="1.Shoot arcade" && PlayerPrefs.GetInt("dontmiss")!=1 && countergame<1 && playerscore>=12000 && Shoot.playerchances<1)
+			if(Application.loadedLevelName=="1.Shoot arcade" && PlayerPrefs.GetInt("timergame")!=1 && countergame<1 && playerscore>=12000 && Shoot.playerchances<1)
 			{
 				ArcadeMode.isEnd=false;
 				missionSuccess=true;

@@ -23,8 +23,8 @@ namespace LorlaTia
 		}
 		public void soundoff(){
 			AudioListener.pause = false;
-			PlayerPrefs.SetInt("SoundOn",0);
-			PlayerPrefs.SetInt("SoundOff",1);
+			PlayerPrefs.SetInt("SoundOn",1);
+			PlayerPrefs.SetInt("SoundOff",0);
 			s2.SetActive(true);
 			s1.SetActive(false);
 		}

@@ -61,10 +61,11 @@ namespace LorlaTia
 				ss=((int)pers).ToString()+"%";
 				count++;
 			}
-			if(yourscore>=12000)
+			if(yourscore>=12000 && !level_cleared)
 			{
 				DemoShoot.iswall=true;
 				PlayerPrefs.SetInt("Completedscore",PlayerPrefs.GetInt("Completedscore")+1);
+				level_cleared=true;
 			}
 			if(GameEnd==true && m<1)
 			{
