@@ -4,7 +4,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// J13: LeaderBoardSample posts to the leaderboard stand-in, reached through http_proxy.
+// LeaderBoardSample posts to the leaderboard stand-in, reached through http_proxy.
 public class LeaderboardTests : GameTest
 {
 	// The stand-in on a free port, and the proxy pointed at it, before any request.
@@ -25,7 +25,7 @@ public class LeaderboardTests : GameTest
 	}
 
 	[Fact]
-	public void J13_SavesAreDrawnHighestFirstAndBackHidesThem()
+	public void SavesAreDrawnHighestFirstAndBackHidesThem()
 	{
 		Start("StartScene");
 		Save("Alexandra Longname", 5);

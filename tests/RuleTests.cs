@@ -3,7 +3,7 @@ using LorlaTia;
 using UnityEngine;
 using Xunit;
 
-// The rules and branches that the jobs rest on and that no job test takes.
+// The rules and branches that play rests on and that PlayTests does not take.
 public class RuleTests : GameTest
 {
 	[Fact]

@@ -4,11 +4,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of JOBS.md, driven through the host's scene list.
-public class JobTests : GameTest
+// One test for each thing a player can do, driven through the host's scene list.
+public class PlayTests : GameTest
 {
 	[Fact]
-	public void J01_TitleScreen()
+	public void TitleScreen()
 	{
 		StartScene.i = 1;
 		Start("StartScene");
@@ -30,7 +30,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J02_MainMenu()
+	public void MainMenu()
 	{
 		MyMenu.i = 1;
 		Start("StartScene");
@@ -58,7 +58,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J03_ModeSelect()
+	public void ModeSelect()
 	{
 		Start("ModeScene");
 		Assert.All(new[] { "ar", "do", "tim" }, b => Assert.False(Find(b).GetComponent<Button>().interactable));
@@ -82,7 +82,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J04_TeamSelect()
+	public void TeamSelect()
 	{
 		Start("countryselect");
 		Assert.True(Drawn("Brazil"));
@@ -118,7 +118,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J05_KickAndScore()
+	public void KickAndScore()
 	{
 		Start("1.Shoot");
 		int shots = MyShootCalculator.shootcount, goals = Shoot.goolscored, score = TimeAttackMode.yourscore;
@@ -134,7 +134,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J06_Challenge()
+	public void Challenge()
 	{
 		Start("1.Shoot");
 		ScoreTo(() => TimeAttackMode.yourscore, 3001);
@@ -162,7 +162,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J07_Arcade()
+	public void Arcade()
 	{
 		NewGame("arcade");
 		Assert.Equal("1.Shoot arcade", Application.loadedLevelName);
@@ -181,7 +181,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J08_TimeAttack()
+	public void TimeAttack()
 	{
 		NewGame("Timer");
 		Kick("counter", "net", "score50");
@@ -222,7 +222,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J09_DontMiss()
+	public void DontMiss()
 	{
 		DontMissTimer.yourscore = 70;
 		NewGame("dontmiss");
@@ -233,7 +233,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J10_GoalKeeperResistance()
+	public void GoalKeeperResistance()
 	{
 		foreach (var level in new[] { "0 Normal", "7500 Medium", "12100 full" })
 		{
@@ -245,7 +245,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J11_PausePanel()
+	public void PausePanel()
 	{
 		Start("1.Shoot");
 		Press("pause");
@@ -267,7 +267,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J12_ModeInfoPanel()
+	public void ModeInfoPanel()
 	{
 		TimeAttackMode.letdo = ArcadeMode.letdo = DontMissTimer.letdo = OnlyTimeAttack.letdo = true;
 		foreach (var scene in new[] { "1.Shoot s", "1.Shoot arcade s1", "1.Shoot _dontmiss s2", "1.Shoot _timer s3" })
@@ -283,7 +283,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J14_PromoLinks()
+	public void PromoLinks()
 	{
 		Start("StartScene");
 		Press("promo1");
@@ -293,7 +293,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J15_MovingWall()
+	public void MovingWall()
 	{
 		Start("1.Shoot");
 		DemoShoot.iswall = true;
@@ -311,7 +311,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J16_Ring()
+	public void Ring()
 	{
 		Start("1.Shoot _timer");
 		var points = Player.Points(Find("ring").GetComponent<LineRenderer>());
@@ -320,7 +320,7 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void J17_ScoreFlashExample()
+	public void ScoreFlashExample()
 	{
 		Start("Xample_TestLayout");
 		Assert.True(Drawn("Label:"));
