@@ -22,10 +22,7 @@ public class PurchasingMenu : MonoBehaviour
 loadingbool=false;
 
 
-		int p=PlayerPrefs.GetInt ("country");
-
-
-		if(p>1)
+		if(PlayerPrefs.GetInt ("country")>1)
 		{
 
 
@@ -167,7 +164,7 @@ else
 			
 
 			           print(flag_value);
-			UnityEngine.MonoBehaviour.print("ok");
+			print("ok");
 
 			
 			int i=PlayerPrefs.GetInt("country");

@@ -15,7 +15,7 @@ public class SongTimer : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		LineDrawer = (LineRenderer)GetComponent (typeof(LineRenderer));
+		LineDrawer = GetComponent<LineRenderer>();
 		
 		
 		
@@ -31,11 +31,7 @@ public class SongTimer : MonoBehaviour {
 		{
 			Theta += (2.0f*Mathf.PI*ThetaScale);
 
-			float unitNumber1 = (radius*Mathf.Cos (Theta));
-			float unitNumber2 = (radius*Mathf.Sin(Theta));
-
-			
-			LineDrawer.SetPosition(i,new Vector3(unitNumber1,unitNumber2,0));
+			LineDrawer.SetPosition(i,new Vector3(radius*Mathf.Cos (Theta),radius*Mathf.Sin(Theta),0));
 		}
 		
 

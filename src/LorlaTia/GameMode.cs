@@ -47,8 +47,6 @@ namespace LorlaTia
 		
 		
 		void Start(){
-			int k=PlayerPrefs.GetInt("TargetScore");
-			int j=PlayerPrefs.GetInt("Level");
 		}
 		public void Chanellenge(){
 			levelname="challange";

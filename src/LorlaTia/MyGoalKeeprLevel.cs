@@ -76,15 +76,7 @@ namespace LorlaTia
 						timeLeft -= Time.deltaTime;
 						time = (int)timeLeft;
 					}
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-					}else
-					{
-						print(i);
-					}
+					temp2=0;
 					if(time>0)
 					{
 						s2.SetActive(true);
@@ -99,15 +91,7 @@ namespace LorlaTia
 			{
 				if(PlayerPrefs.GetInt("g1")==1)
 				{
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-					}else
-					{
-						print(i);
-					}
+					temp2=0;
 				}
 				GoalKeeperLevel.share.setLevel(2);
 				if(PlayerPrefs.GetInt("g2")!=1)
@@ -137,12 +121,7 @@ namespace LorlaTia
 				
 				if(PlayerPrefs.GetInt("g2")==1)
 				{
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-					}
+					temp2=0;
 				}
 				GoalKeeperLevel.share.setLevel(3);
 				if(PlayerPrefs.GetInt("g3")!=1)
@@ -166,12 +145,7 @@ namespace LorlaTia
 				
 				if(PlayerPrefs.GetInt("g3")==1)
 				{
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-					}
+					temp2=0;
 				}
 				GoalKeeperLevel.share.setLevel(4);
 				if(PlayerPrefs.GetInt("g4")!=1)
@@ -195,12 +169,7 @@ namespace LorlaTia
 				
 				if(PlayerPrefs.GetInt("g4")==1)
 				{
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-					}
+					temp2=0;
 				}
 				GoalKeeperLevel.share.setLevel(5);
 				if(PlayerPrefs.GetInt("g5")!=1)
@@ -222,13 +191,7 @@ namespace LorlaTia
 			}else{
 				if(PlayerPrefs.GetInt("g5")==1)
 				{
-					int i=0 ;
-					if(i<1)
-					{
-						temp2=0;
-						i++;
-						
-					}
+					temp2=0;
 				}
 				if(PlayerPrefs.GetInt("g6")!=1)
 				{

@@ -57,7 +57,7 @@ namespace LorlaTia
 			}
 			if(GameEnd==true && count<1)
 			{
-				pers=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/(float)MyShootCalculator.shootcount)*100 : 0f;
+				pers=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/MyShootCalculator.shootcount)*100 : 0f;
 				ss=((int)pers).ToString()+"%";
 				count++;
 			}

@@ -25,8 +25,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
 
-		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
-
 		public T AddComponent<T>() where T : Component
 		{
 			var component = (T)Activator.CreateInstance(typeof(T), true);
@@ -47,8 +45,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 	}
 
 	public class Behaviour : Component { }
