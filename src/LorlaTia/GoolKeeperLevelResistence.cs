@@ -6,19 +6,19 @@ namespace LorlaTia
 	{
 		public static string str="waiting";
 		public GUISkin skin;
-		int t;
-		string s1;
+		int level;
+		string resistance;
 		private string strv="5";
 		
 		void Start () 
 		{
-			t=PlayerPrefs.GetInt("gklevel");
-			if(t>=0&&t<2){
-				s1="Goal Keeper Resistence is Normal";
-			}else if(t>=2&&t<=4){
-				s1="Goal Keeper Resistence is Medium";
+			level=PlayerPrefs.GetInt("gklevel");
+			if(level>=0&&level<2){
+				resistance="Goal Keeper Resistence is Normal";
+			}else if(level>=2&&level<=4){
+				resistance="Goal Keeper Resistence is Medium";
 			}else{
-				s1="Goal Keeper Resistence is full";
+				resistance="Goal Keeper Resistence is full";
 			}
 		}
 		
@@ -36,7 +36,7 @@ namespace LorlaTia
 			{
 				
 			}
-			GUI.Label(new Rect(Screen.width*0.35f,Screen.height*0.28f,Screen.width*0.55f,Screen.height*0.5f),s1,skin.customStyles[86]);
+			GUI.Label(new Rect(Screen.width*0.35f,Screen.height*0.28f,Screen.width*0.55f,Screen.height*0.5f),resistance,skin.customStyles[86]);
 		}
 	}
 }

@@ -6,10 +6,10 @@ namespace LorlaTia
 	{
 		
 		public AudioClip clip_two;
-		public static AudioSource ss;
+		public static AudioSource source;
 		void Start() 
 		{
-			ss=GetComponent<AudioSource>();
+			source=GetComponent<AudioSource>();
 		}
 		
 		void Update(){
@@ -22,7 +22,7 @@ namespace LorlaTia
 		
 		void OnTriggerEnter(Collider other){
 			if(Shoot.isgoal==false){
-				ss.PlayOneShot(clip_two);
+				source.PlayOneShot(clip_two);
 			}
 		}
 	}

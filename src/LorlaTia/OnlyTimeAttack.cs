@@ -19,9 +19,9 @@ namespace LorlaTia
 		bool pause;
 		public static bool letdo;
 		int count;
-		float pers;
+		float percent;
 		bool unityplay;
-		string ss;
+		string percentText;
 		int m=0;
 		void Start () 
 		{
@@ -57,8 +57,8 @@ namespace LorlaTia
 			}
 			if(GameEnd==true && count<1)
 			{
-				pers=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/MyShootCalculator.shootcount)*100 : 0f;
-				ss=((int)pers).ToString()+"%";
+				percent=MyShootCalculator.shootcount>0 ? ((float)Shoot.goolscored/MyShootCalculator.shootcount)*100 : 0f;
+				percentText=((int)percent).ToString()+"%";
 				count++;
 			}
 			if(yourscore>=12000 && !level_cleared)
@@ -111,7 +111,7 @@ namespace LorlaTia
 				GUI.Box (new Rect(Screen.width*0.1f,Screen.height*0.1f,Screen.width*0.8f,Screen.height*0.8f),string.Empty,skin.customStyles[27]);
 				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.26f,Screen.width*0.2f,Screen.height*0.09f),string.Empty+MyShootCalculator.shootcount,skin.customStyles[15]);
 				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.36f,Screen.width*0.2f,Screen.height*0.09f),string.Empty+Shoot.goolscored,skin.customStyles[15]);
-				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.45f,Screen.width*0.2f,Screen.height*0.09f),ss,skin.customStyles[15]);
+				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.45f,Screen.width*0.2f,Screen.height*0.09f),percentText,skin.customStyles[15]);
 				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.55f,Screen.width*0.2f,Screen.height*0.09f),string.Empty+yourscore,skin.customStyles[15]);
 				GUI.Label(new Rect(Screen.width*0.45f,Screen.height*0.65f,Screen.width*0.2f,Screen.height*0.09f),string.Empty+PlayerPrefs.GetInt("highTime"),skin.customStyles[15]);
 				if(GUI.Button(new Rect(Screen.width*0.5f,Screen.height*0.75f,Screen.width*0.2f,Screen.height*0.12f),string.Empty,skin.customStyles[29]))
